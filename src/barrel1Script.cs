@@ -1,0 +1,68 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Barrel that slides left for three seconds after its first click and then stays put.
+/// </summary>
+[System.Serializable]
+public class barrel1Script : MonoBehaviour {
+	
+	public barrel1Script(){
+		canClick = true;
+	}
+	
+	public void Start () {
+		move = false;
+}
+	
+	
+	public bool BeenClicked;
+	public bool canClick;
+	public bool requiresItem;
+	public bool move;
+	public bool used;
+	
+	
+	
+	public void Update () {
+		bool test = true;
+		// Once used is true this object stops reacting to clicks.
+		canClick = !used;
+		if (canClick){
+			StartCoroutine( Click() );
+			if (BeenClicked && move == test)
+				actionOnClick( );
+			}
+		}
+			
+	
+	public IEnumerator Click()
+{
+		if(Input.GetMouseButtonDown(0)) 
+	{
+			RaycastHit hit = new RaycastHit();
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			
+			// Cast a ray straight out.
+			Physics.Raycast(ray, out hit, 100);
+					
+			if(hit.collider.tag == "barrel1")
+		{
+				BeenClicked = true;
+				move = true;
+				yield return new WaitForSeconds(3);
+				move = false;
+				// Set only after the wait, so clicks during the slide start more coroutines that
+				// extend the movement.
+				used = true;
+			}
+		}
+}
+	
+	
+	
+	public void actionOnClick ()
+{
+	this.transform.Translate(Vector3.left * 2 * Time.deltaTime, Camera.main.transform);
+}
+}

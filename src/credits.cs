@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class credits : MonoBehaviour {
+	
+	public GUISkin customSkin;
+	public int buttonW;
+	public int buttonH;
+	public float halfScreenW;
+	public float halfButtonW;
+	
+	public credits() 
+	{
+		buttonW = 100;
+		buttonH = 50;
+	}
+	public virtual void Start ()
+	{
+		halfScreenW= Screen.width/2;
+		halfButtonW= buttonW/2;
+	}
+	
+	public virtual void Update ()
+	{
+		// Any left click anywhere returns to the start screen.
+		if(Input.GetMouseButtonDown(0))
+			Application.LoadLevel("startscreen");
+	}
+
+}

@@ -1,0 +1,83 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public
+class sdScript : MonoBehaviour{
+	public bool BeenClicked;	
+	public bool canClick;
+	public bool requiresItem;
+	public bool move;
+	public bool used;
+	
+	public virtual void Start () {
+		requiresItem = true;
+		move=false;
+	}
+	
+	public virtual void Update () {
+		var move=true;
+		var but1 = GameObject.Find("key");
+		var but2 = GameObject.Find("key1");
+		var but3 = GameObject.Find("key2");
+		
+		// Only the gold key is needed here; but2 and but3 are looked up but never read.
+		canClick = but1.GetComponent<keyScript>().BeenClicked && !used;
+		if (requiresItem){
+			
+			if(!used) 
+				badClick();
+			
+			var Setting = GameObject.Find("Setting");
+			// Opening the safe door requires the gold key, index 0, to be selected.
+			var solved = Setting.GetComponent<settingScript>().inventoryClick[0] == 1;
+				
+				if(solved == true && canClick){
+					StartCoroutine(Click());
+					
+					// same action than the regular click 
+					if(BeenClicked && this.move==move)
+						actionOnClick();	
+				}
+			
+			}
+	}
+		
+	public virtual void actionOnClick(){
+		// The safe door rises for three seconds, then used freezes it.
+		transform.Translate(Vector3.up* Time.deltaTime * 0.1f, Camera.main.transform);
+	}
+		
+	public virtual IEnumerator Click(){
+		if (Input.GetMouseButtonDown(0)){
+			RaycastHit hit;
+			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+			Physics.Raycast(ray, out hit, 100);
+			
+			if (hit.collider.tag == "sd"){
+				BeenClicked = true;
+				this.move=true;
+				yield return new WaitForSeconds (3);
+				this.move=false;
+				
+				this.used=true;
+			} 
+		}
+	}
+		
+	public virtual void badClick(){
+		if(Input.GetMouseButtonDown(0)){
+			RaycastHit hit;
+			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+			Physics.Raycast(ray, out hit, 100);
+			if (hit.collider.tag == "sd"){
+				var clock = GameObject.Find("Setting");
+				GUIText thought = clock.GetComponent<settingScript>().textTho;
+				thought.text = "There is a gold keyhole here";
+			}
+		}
+		
+	}
+			
+		
+}
