@@ -38,6 +38,13 @@ public partial class bottleScript : MonoBehaviour {
 			
 		}
 	}
+	public virtual void actionOnClick() 
+	{
+		GameObject setting = GameObject.Find ("babySetting");
+		((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventory [3] = 1;
+		renderer.enabled = false;
+	}
+	
 	public virtual IEnumerator Click()
 	{
 		if(Input.GetMouseButtonDown(0) )

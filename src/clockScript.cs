@@ -64,8 +64,7 @@ public class clockScript : MonoBehaviour {
 	
 	public void showFinal ()
 {
-		// Shows the last computed pointsRemaining, so a door's bonus or penalty to points appears
-		// here only if a countdown ran after the change.
+		pointsRemaining = points - counter * 16.00f;
 		Text.text = "Your Score: " + "" + pointsRemaining;
 }
 }

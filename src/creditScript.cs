@@ -25,6 +25,7 @@ public class creditScript : MonoBehaviour {
 		halfScreenW = Screen.width / 2;
 		// Integer division as well: a buttonW of 101 gives 50.
 		halfButtonW = buttonW / 2;
+		StartCoroutine(yieldScreen());
 
 	}
 	

@@ -56,6 +56,13 @@ partial class guileScript : MonoBehaviour{
 				callDead = true;
 		}
 		
+		public virtual void actionOnClick(){
+			var inventoryBar = GameObject.Find("Setting");
+			// A rescue gives 500 points and adds one to saved, which the door penalty reads later.
+			inventoryBar.GetComponent<clockScript>().points = inventoryBar.GetComponent<clockScript>().points + 500;
+			inventoryBar.GetComponent<settingScript>().saved = inventoryBar.GetComponent<settingScript>().saved + 1;
+		}
+		
 		public virtual void Click(){
 			if (Input.GetMouseButtonDown(0)){
 				RaycastHit hit;

@@ -58,10 +58,6 @@ class hangScript : MonoBehaviour{
 		}
 		
 		public virtual void actionOnClick(){
-			var inventoryBar = GameObject.Find("Setting");
-			// This runs every frame while move is true, so saved keeps rising for half a second
-			// and may end above 1.
-			inventoryBar.GetComponent<settingScript>().saved = inventoryBar.GetComponent<settingScript>().saved + 1;
 			transform.Translate(Vector3.right* Time.deltaTime * 5, Camera.main.transform);	
 		}
 		

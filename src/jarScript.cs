@@ -30,6 +30,11 @@ public partial class jarScript : MonoBehaviour {
 
 
 
+	public virtual void actionOnClick() 
+	{
+		renderer.enabled = false;
+	}
+
 	public virtual IEnumerator Click()
 	{
 		if(Input.GetMouseButtonDown(0) )

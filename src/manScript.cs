@@ -49,6 +49,12 @@ public partial class manScript : MonoBehaviour {
 }
 		
 
+	public void actionOnClick ()
+{
+		GameObject setting = GameObject.Find ("Setting");
+		(setting.GetComponent(typeof(setting3Script)) as setting3Script).inventory[3] = 1;
+}
+
 	public IEnumerator Click()
 {
 		if(Input.GetMouseButtonDown(0)) 

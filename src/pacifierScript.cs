@@ -39,6 +39,13 @@ public partial class pacifierScript : MonoBehaviour {
 			
 		}
 	}
+	public virtual void actionOnClick() 
+	{
+		GameObject setting = GameObject.Find ("babySetting");
+		((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventory [5] = 1;
+		renderer.enabled = false;
+	}
+	
 	public virtual IEnumerator Click()
 	{
 		if(Input.GetMouseButtonDown(0) )

@@ -26,6 +26,7 @@ public class storyscript3 : MonoBehaviour {
 		halfScreenW = Screen.width / 2;
 		// Integer division as well: a buttonW of 101 gives 50.
 		halfButtonW = buttonW / 2;
+		StartCoroutine(yieldScreen());
 	}
 	
 	// Update is called once per frame
