@@ -128,8 +128,19 @@ public static class Player
 	static void Room()
 	{
 		Make("Main Camera", typeof(Camera)).transform.position = new Vector3(0, 0, -10);
-		Make("wall", typeof(Collider)).collider.size = new Vector3(100, 100, 1);
-		GameObject.Find("wall").transform.position = new Vector3(0, 0, 5);
+		GameObject wall = Make("wall", typeof(Collider));
+		wall.collider.size = new Vector3(100, 100, 1);
+		wall.transform.position = new Vector3(0, 0, 5);
+	}
+
+	// A level's setting: its inventory script and the clock, with the three texts that they write,
+	// wired by field name as a scene wires them.
+	static void Setting(string name, Type script)
+	{
+		GameObject setting = Make(name, script, typeof(clockScript));
+		script.GetField("textInv").SetValue(setting.GetComponent(script), Text("textInv"));
+		script.GetField("textTho").SetValue(setting.GetComponent(script), Text("textTho"));
+		setting.GetComponent<clockScript>().Text = Text("clock");
 	}
 
 	static void StartScreen()
@@ -143,10 +154,7 @@ public static class Player
 	static void Level1()
 	{
 		Room();
-		GameObject setting = Make("Setting", typeof(settingScript), typeof(clockScript));
-		setting.GetComponent<settingScript>().textInv = Text("textInv");
-		setting.GetComponent<settingScript>().textTho = Text("textTho");
-		setting.GetComponent<clockScript>().Text = Text("clock");
+		Setting("Setting", typeof(settingScript));
 		Item("door", "door", 0, 5, typeof(doorScript));
 		Item("key", "key", -20, 0, typeof(keyScript));
 		Item("carpet", "carpet", -15, 0, typeof(carpetScript));
@@ -167,10 +175,7 @@ public static class Player
 	static void Level2()
 	{
 		Room();
-		GameObject setting = Make("babySetting", typeof(babySettingScript), typeof(clockScript));
-		setting.GetComponent<babySettingScript>().textInv = Text("textInv");
-		setting.GetComponent<babySettingScript>().textTho = Text("textTho");
-		setting.GetComponent<clockScript>().Text = Text("clock");
+		Setting("babySetting", typeof(babySettingScript));
 		Item("door", "babydoor", 0, 5, typeof(babydoorScript));
 		Sound(Item("bottle", "bottle", -20, 0, typeof(bottleScript)), "bottle");
 		Sound(Item("diaper2", "diaper", -15, 0, typeof(diaperScript)), "diaper");
@@ -188,10 +193,7 @@ public static class Player
 	static void Level3()
 	{
 		Room();
-		GameObject setting = Make("Setting", typeof(setting3Script), typeof(clockScript));
-		setting.GetComponent<setting3Script>().textInv = Text("textInv");
-		setting.GetComponent<setting3Script>().textTho = Text("textTho");
-		setting.GetComponent<clockScript>().Text = Text("clock");
+		Setting("Setting", typeof(setting3Script));
 		Item("goodDoor", "doorGood", -10, 5, typeof(goodDoorScript));
 		Item("badDoor", "doorBad", 10, 5, typeof(badDoorScript));
 		Item("goldKey", "goldKey", -20, 0, typeof(goldKeyScript));

@@ -13,7 +13,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public string tag = "Untagged";
-		public readonly List<Component> components = new List<Component>();
+		readonly List<Component> components = new List<Component>();
 
 		public GameObject(string name)
 		{

@@ -35,7 +35,7 @@ namespace UnityEngine
 		public Vector3 size = new Vector3(1, 1, 1);
 
 		// The distance along the ray to this box, or -1 where the ray misses it.
-		public float Meet(Ray ray)
+		internal float Meet(Ray ray)
 		{
 			float near = 0, far = float.MaxValue;
 			Vector3 c = transform.position;
