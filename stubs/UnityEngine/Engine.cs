@@ -13,13 +13,13 @@ namespace UnityEngine
 
 		public static Action<string> layout;
 		public static string scene;
-		public static int frames;
-		public static bool mouseDown;
+		internal static int frames;
+		internal static bool mouseDown;
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static readonly List<string> screen = new List<string>();
 		public static readonly List<string> sounds = new List<string>();
 
-		static string nextScene;
+		internal static string nextScene;
 		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 		static readonly List<KeyValuePair<IEnumerator, double>> routines = new List<KeyValuePair<IEnumerator, double>>();
@@ -37,12 +37,6 @@ namespace UnityEngine
 			frames = 0;
 			scene = name;
 			layout(name);
-		}
-
-		public static void LoadLevel(string name)
-		{
-			if (nextScene == null)
-				nextScene = name;
 		}
 
 		public static void Frame(bool click, Vector3 mouse)
@@ -146,9 +140,11 @@ namespace UnityEngine
 
 	public static class Application
 	{
+		// Takes effect at the end of the frame; the first level asked for in a frame wins.
 		public static void LoadLevel(string name)
 		{
-			Engine.LoadLevel(name);
+			if (Engine.nextScene == null)
+				Engine.nextScene = name;
 		}
 	}
 
