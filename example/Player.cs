@@ -99,11 +99,11 @@ public static class Player
 	// A cube: a Renderer and a 1x1x1 box Collider at (x, y) in the room, with the tag.
 	static GameObject Item(string name, string tag, float x, float y, params Type[] components)
 	{
-		GameObject o = Make(name, typeof(Renderer), typeof(Collider));
+		GameObject o = Make(name, components);
+		o.AddComponent(typeof(Renderer));
+		o.AddComponent(typeof(Collider));
 		o.tag = tag;
 		o.transform.position = new Vector3(x, y, 0);
-		foreach (Type type in components)
-			o.AddComponent(type);
 		return o;
 	}
 

@@ -78,10 +78,12 @@ namespace UnityEngine
 
 	public static class Resources
 	{
-		// The placeholders lie in the Resources folder beside the game's assembly.
+		// The placeholders lie in the Resources folder beside the game's assembly; it is read once.
+		static readonly string[] files = Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources"));
+
 		public static Object Load(string path)
 		{
-			foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources")))
+			foreach (string file in files)
 				if (string.Equals(Path.GetFileNameWithoutExtension(file), path, StringComparison.OrdinalIgnoreCase))
 					return new Texture { name = Path.GetFileNameWithoutExtension(file) };
 			return null;
