@@ -64,10 +64,10 @@ public static class Player
 		s.AppendFormat(CultureInfo.InvariantCulture, "{0} at {1:0.00} s\n", Engine.scene, Time.timeSinceLevelLoad);
 		foreach (GameObject o in Engine.objects)
 		{
-			if (o.collider != null)
+			Renderer r = o.GetComponent<Renderer>();
+			if (o.collider != null || r != null)
 			{
 				Vector3 p = Camera.main.WorldToScreenPoint(o.transform.position);
-				Renderer r = o.GetComponent<Renderer>();
 				s.AppendFormat("  {0} [{1}] at {2:0},{3:0}{4}\n", o.name, o.tag, p.x, p.y, r != null && !r.enabled ? " hidden" : "");
 			}
 			if (o.GetComponent<GUIText>() != null)
@@ -93,6 +93,14 @@ public static class Player
 		GameObject o = new GameObject(name);
 		foreach (Type type in components)
 			o.AddComponent(type);
+		return o;
+	}
+
+	// Drawn only: a Renderer and no Collider, at (x, y) in the room; it takes no clicks.
+	static GameObject Drawn(string name, float x, float y, Type script)
+	{
+		GameObject o = Make(name, script, typeof(Renderer));
+		o.transform.position = new Vector3(x, y, 0);
 		return o;
 	}
 
@@ -148,7 +156,7 @@ public static class Player
 		Room();
 		Make("title", typeof(titlescript));
 		Item("exit", "exit", -15, -5, typeof(exitScript));
-		Make("cursor", typeof(followMouse));
+		Drawn("cursor", 0, 0, typeof(followMouse));
 	}
 
 	static void Level1()
@@ -205,7 +213,7 @@ public static class Player
 		Item("box2", "box2", 0, -5, typeof(box2Script));
 		Item("barrel1", "barrel1", -5, -10, typeof(barrel1Script));
 		Item("barrel2", "barrel2", 10, -10, typeof(barrel2Script));
-		Make("prop1", typeof(fall));
-		Make("prop2", typeof(bz));
+		Drawn("prop1", -20, 5, typeof(fall));
+		Drawn("prop2", 20, 5, typeof(bz));
 	}
 }

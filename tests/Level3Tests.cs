@@ -62,7 +62,7 @@ public class Level3Tests : Play
 	public void PropsSinkSlowly()
 	{
 		Run("level3", "wait 10");
-		Assert.InRange(Find<Transform>("prop1").position.y, -0.011f, -0.009f);
-		Assert.InRange(Find<Transform>("prop2").position.y, -0.011f, -0.009f);
+		Assert.InRange(Find<Transform>("prop1").position.y, 4.989f, 4.991f);
+		Assert.InRange(Find<Transform>("prop2").position.y, 4.989f, 4.991f);
 	}
 }

@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 public class ScreensTests : Play
@@ -6,10 +5,7 @@ public class ScreensTests : Play
 	[Fact]
 	public void TitleButtonOpensTheInstructionsAndTheCursorFollowsTheMouse()
 	{
-		Assert.StartsWith("startscreen ", Run("startscreen", "click 300 200"));
-		Vector3 cursor = GameObject.Find("cursor").transform.position;
-		Assert.Equal(300 / 20f - 27.5f, cursor.x);
-		Assert.Equal(200 / 35f - 12, cursor.y);
+		Assert.Contains("  cursor [Untagged] at 300,200\n", Run("startscreen", "click 300 200"));
 		Assert.StartsWith("Instructions ", Player.Run("click 600 600"));
 	}
 
