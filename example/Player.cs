@@ -97,21 +97,20 @@ public static class Player
 	}
 
 	// Drawn only: a Renderer and no Collider, at (x, y) in the room; it takes no clicks.
-	static GameObject Drawn(string name, float x, float y, Type script)
+	static GameObject Drawn(string name, float x, float y, params Type[] components)
 	{
-		GameObject o = Make(name, script, typeof(Renderer));
+		GameObject o = Make(name, components);
+		o.AddComponent(typeof(Renderer));
 		o.transform.position = new Vector3(x, y, 0);
 		return o;
 	}
 
-	// A cube: a Renderer and a 1x1x1 box Collider at (x, y) in the room, with the tag.
+	// A cube: drawn, with a 1x1x1 box Collider and the tag.
 	static GameObject Item(string name, string tag, float x, float y, params Type[] components)
 	{
-		GameObject o = Make(name, components);
-		o.AddComponent(typeof(Renderer));
+		GameObject o = Drawn(name, x, y, components);
 		o.AddComponent(typeof(Collider));
 		o.tag = tag;
-		o.transform.position = new Vector3(x, y, 0);
 		return o;
 	}
 
