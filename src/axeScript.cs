@@ -49,7 +49,7 @@ public class axeScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "axe")
+			if(hit.collider != null && hit.collider.tag == "axe")
 		{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

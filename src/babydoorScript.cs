@@ -69,7 +69,7 @@ public class babydoorScript : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 
-			if(hit.collider.tag == "babydoor")
+			if(hit.collider != null && hit.collider.tag == "babydoor" && !BeenClicked)
 			{
 				BeenClicked = true;
 
@@ -103,7 +103,7 @@ public class babydoorScript : MonoBehaviour {
 			Ray ray= Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,100);
 			
-			if(hit.collider.tag == "babydoor")
+			if(hit.collider != null && hit.collider.tag == "babydoor")
 			{	
 
 				GameObject setting = GameObject.Find ("babySetting");

@@ -55,7 +55,7 @@ public class babykey1Script : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "babykey1")
+			if(hit.collider != null && hit.collider.tag == "babykey1")
 			{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

@@ -54,7 +54,7 @@ public class babykey2Script : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "babykey2")
+			if(hit.collider != null && hit.collider.tag == "babykey2")
 			{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

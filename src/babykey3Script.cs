@@ -53,7 +53,7 @@ public class babykey3Script : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "babykey3")
+			if(hit.collider != null && hit.collider.tag == "babykey3")
 			{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

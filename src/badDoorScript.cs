@@ -77,7 +77,7 @@ public class badDoorScript : MonoBehaviour {
 					
 			// Physics.Raycast leaves hit empty on a miss, so hit.collider is null when the click
 			// lands on nothing.
-			if(hit.collider.tag == "doorBad")
+			if(hit.collider != null && hit.collider.tag == "doorBad" && !BeenClicked)
 		{
 				BeenClicked = true;
 				GameObject clock = GameObject.Find ("Setting");
@@ -85,7 +85,7 @@ public class badDoorScript : MonoBehaviour {
 				(clock.GetComponent(typeof(clockScript)) as clockScript).clockIsPaused = true;
 				move = true;
 				// used is set only after the wait, so Update keeps starting coroutines for three
-				// seconds; a second click in that time deducts another 500.
+				// seconds; BeenClicked keeps a second click in that time from deducting another 500.
 				yield return new WaitForSeconds(3);
 				move = false;
 				used = true;
@@ -102,7 +102,7 @@ public class badDoorScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "doorBad")
+			if(hit.collider != null && hit.collider.tag == "doorBad")
 		{
 				GameObject setting = GameObject.Find ("Setting");
 				GUIText thought = (setting.GetComponent(typeof(setting3Script)) as setting3Script).textTho;

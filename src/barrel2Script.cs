@@ -46,7 +46,7 @@ public class barrel2Script : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "barrel2")
+			if(hit.collider != null && hit.collider.tag == "barrel2")
 		{
 				BeenClicked = true;
 				move = true;

@@ -49,7 +49,7 @@ public class blackKeyScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "blackKey")
+			if(hit.collider != null && hit.collider.tag == "blackKey")
 		{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

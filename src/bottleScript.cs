@@ -53,7 +53,7 @@ public partial class bottleScript : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "bottle")
+			if(hit.collider != null && hit.collider.tag == "bottle")
 			{
 				BeenClicked = true;
 				

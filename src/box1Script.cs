@@ -47,7 +47,7 @@ public class box1Script : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "box1")
+			if(hit.collider != null && hit.collider.tag == "box1")
 		{
 				BeenClicked = true;
 				move = true;

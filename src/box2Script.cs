@@ -47,7 +47,7 @@ public class box2Script : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "box2")
+			if(hit.collider != null && hit.collider.tag == "box2")
 		{
 				BeenClicked = true;
 				

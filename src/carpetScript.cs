@@ -45,7 +45,7 @@ public class carpetScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "carpet")
+			if(hit.collider != null && hit.collider.tag == "carpet")
 		{
 				BeenClicked = true;
 				move = true;

@@ -53,7 +53,7 @@ public partial class diaperScript : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "diaper")
+			if(hit.collider != null && hit.collider.tag == "diaper")
 			{
 				BeenClicked = true;
 				

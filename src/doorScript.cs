@@ -57,7 +57,7 @@ class doorScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				
-				if (hit.collider.tag == "door"){
+				if (hit.collider != null && hit.collider.tag == "door" && !BeenClicked){
 					BeenClicked = true;
 					var clock = GameObject.Find("Setting");
 					GUIText thought = clock.GetComponent<settingScript>().textTho;
@@ -91,7 +91,7 @@ class doorScript : MonoBehaviour{
 				RaycastHit hit;
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
-				if (hit.collider.tag == "door"){
+				if (hit.collider != null && hit.collider.tag == "door"){
 					var clock = GameObject.Find("Setting");
 					GUIText thought = clock.GetComponent<settingScript>().textTho;
 					thought.text = "There are 3 keyholes here";

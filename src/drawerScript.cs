@@ -57,7 +57,7 @@ public class drawerScript : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "drawer")
+			if(hit.collider != null && hit.collider.tag == "drawer")
 			{
 				BeenClicked = true;
 				

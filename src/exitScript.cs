@@ -39,7 +39,7 @@ class exitScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				
-				if (hit.collider.tag == "exit"){
+				if (hit.collider != null && hit.collider.tag == "exit"){
 					BeenClicked = true;
 					
 					this.move=true;

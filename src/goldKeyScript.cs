@@ -45,7 +45,7 @@ public class goldKeyScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "goldKey")
+			if(hit.collider != null && hit.collider.tag == "goldKey")
 		{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

@@ -77,15 +77,15 @@ public class goodDoorScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 1000);
 					
-			if(hit.collider.tag == "doorGood")
+			if(hit.collider != null && hit.collider.tag == "doorGood" && !BeenClicked)
 		{
 				BeenClicked = true;
 				GameObject clock = GameObject.Find ("Setting");
 				(clock.GetComponent(typeof(clockScript)) as clockScript).points = (clock.GetComponent(typeof(clockScript)) as clockScript).points + 500;
 				(clock.GetComponent(typeof(clockScript)) as clockScript).clockIsPaused = true;
 				move = true;
-				// used is set only after the wait, so another click within three seconds adds a
-				// further 500.
+				// used is set only after the wait; BeenClicked keeps another click within three
+				// seconds from adding a further 500.
 				yield return new WaitForSeconds(3);
 				move = false;
 				// setting3Script watches this flag and loads the Escaped! level once it turns
@@ -104,7 +104,7 @@ public class goodDoorScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 1000);
 					
-			if(hit.collider.tag == "doorGood")
+			if(hit.collider != null && hit.collider.tag == "doorGood")
 		{
 				GameObject setting = GameObject.Find ("Setting");
 				GUIText thought = (setting.GetComponent(typeof(setting3Script)) as setting3Script).textTho;

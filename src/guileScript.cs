@@ -69,7 +69,7 @@ partial class guileScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				
-				if (hit.collider.tag == "guile"){
+				if (hit.collider != null && hit.collider.tag == "guile"){
 					BeenClicked = true;
 					this.used=true;
 					callDead = true;
@@ -82,7 +82,7 @@ partial class guileScript : MonoBehaviour{
 				RaycastHit hit;
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
-				if (hit.collider.tag == "guile"){
+				if (hit.collider != null && hit.collider.tag == "guile"){
 					var clock = GameObject.Find("Setting");
 					GUIText thought = clock.GetComponent<settingScript>().textTho;
 					thought.text = "There is a silver keyhole here";

@@ -22,8 +22,8 @@ class hangScript : MonoBehaviour{
 	public virtual void Update () {
 			var move=true;
 			var but1 = GameObject.Find("axe");
-			// Freeing needs the axe picked up; the axe is inventory index 3.
-			canClick = but1.GetComponent<axeScript>().BeenClicked && !used;
+			// Freeing needs the axe picked up and the victim alive; the axe is inventory index 3.
+			canClick = but1.GetComponent<axeScript>().BeenClicked && !used && !callDead;
 			
 			var Setting = GameObject.Find("Setting");
 			float pointsRemaining = Setting.GetComponent<clockScript>().pointsRemaining;
@@ -67,7 +67,7 @@ class hangScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				
-				if (hit.collider.tag == "rope"){
+				if (hit.collider != null && hit.collider.tag == "rope" && !BeenClicked){
 					BeenClicked = true;
 					this.move=true;
 					
@@ -94,7 +94,7 @@ class hangScript : MonoBehaviour{
 				RaycastHit hit;
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
-				if (hit.collider.tag == "rope"){
+				if (hit.collider != null && hit.collider.tag == "rope"){
 					var clock = GameObject.Find("Setting");
 					GUIText thought = clock.GetComponent<settingScript>().textTho;
 					thought.text = "I need something to chop him down";

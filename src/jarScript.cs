@@ -43,7 +43,7 @@ public partial class jarScript : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "jar")
+			if(hit.collider != null && hit.collider.tag == "jar")
 			{
 				BeenClicked = true;
 				// used is set only three seconds after the click, so BeenClicked alone marks the

@@ -46,7 +46,7 @@ class key1Script : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				
-				if (hit.collider.tag == "key1"){
+				if (hit.collider != null && hit.collider.tag == "key1"){
 					BeenClicked = true;
 					
 					yield return new WaitForSeconds (3);

@@ -43,7 +43,7 @@ class key2Script : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				
-				if (hit.collider.tag == "key2"){
+				if (hit.collider != null && hit.collider.tag == "key2"){
 					BeenClicked = true;
 					
 					yield return new WaitForSeconds (3);

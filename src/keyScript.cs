@@ -44,7 +44,7 @@ class keyScript : MonoBehaviour{
 					Physics.Raycast(ray, out hit, 100);
 					
 					
-					if (hit.collider.tag == "key"){
+					if (hit.collider != null && hit.collider.tag == "key"){
 						BeenClicked = true;
 						// used is set after three seconds, so the inventory flag is written again
 						// every frame during that time.

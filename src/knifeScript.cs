@@ -41,7 +41,7 @@ public class knifeScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "knife")
+			if(hit.collider != null && hit.collider.tag == "knife")
 		{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

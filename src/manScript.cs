@@ -65,7 +65,7 @@ public partial class manScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "man")
+			if(hit.collider != null && hit.collider.tag == "man")
 		{
 			BeenClicked = true;
 			move = true;
@@ -92,7 +92,7 @@ public partial class manScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "man")
+			if(hit.collider != null && hit.collider.tag == "man")
 		{
 				GameObject setting = GameObject.Find ("Setting");
 				GUIText thought = (setting.GetComponent(typeof(setting3Script)) as setting3Script).textTho;

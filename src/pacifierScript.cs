@@ -54,7 +54,7 @@ public partial class pacifierScript : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "pacifier")
+			if(hit.collider != null && hit.collider.tag == "pacifier")
 			{
 				// The sound plays at the moment of the click, before the half-second move window.
 				audio.PlayOneShot(clickedObject);

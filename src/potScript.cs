@@ -38,7 +38,7 @@ class potScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				
-				if (hit.collider.tag == "vase"){
+				if (hit.collider != null && hit.collider.tag == "vase"){
 					BeenClicked = true;
 					this.move=true;
 					yield return new WaitForSeconds (3);

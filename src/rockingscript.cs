@@ -144,7 +144,7 @@ public class rockingscript : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,1000);
 			
-			if(hit.collider.tag == "crib")
+			if(hit.collider != null && hit.collider.tag == "crib")
 			{
 				BeenClicked = true;
 				
@@ -206,7 +206,7 @@ public class rockingscript : MonoBehaviour {
 			Ray ray= Camera.main.ScreenPointToRay(Input.mousePosition);	
 			Physics.Raycast(ray,out hit,100);
 			
-			if(hit.collider.tag == "crib")
+			if(hit.collider != null && hit.collider.tag == "crib")
 			{	
 
 

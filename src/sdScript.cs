@@ -54,7 +54,7 @@ class sdScript : MonoBehaviour{
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			Physics.Raycast(ray, out hit, 100);
 			
-			if (hit.collider.tag == "sd"){
+			if (hit.collider != null && hit.collider.tag == "sd"){
 				BeenClicked = true;
 				this.move=true;
 				yield return new WaitForSeconds (3);
@@ -70,7 +70,7 @@ class sdScript : MonoBehaviour{
 			RaycastHit hit;
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			Physics.Raycast(ray, out hit, 100);
-			if (hit.collider.tag == "sd"){
+			if (hit.collider != null && hit.collider.tag == "sd"){
 				var clock = GameObject.Find("Setting");
 				GUIText thought = clock.GetComponent<settingScript>().textTho;
 				thought.text = "There is a gold keyhole here";

@@ -42,7 +42,7 @@ public class silverKeyScript : MonoBehaviour {
 			// Cast a ray straight out.
 			Physics.Raycast(ray, out hit, 100);
 					
-			if(hit.collider.tag == "silverKey")
+			if(hit.collider != null && hit.collider.tag == "silverKey")
 		{
 				BeenClicked = true;
 				yield return new WaitForSeconds(3);

@@ -44,7 +44,7 @@ public class Level1Tests : Play
 	[Fact]
 	public void AxeFreesTheHangingManAndTheSilverKeyFreesGuile()
 	{
-		string screen = Run("level1", axe.Concat(new[] { Slot(3), "click hangingMan", "wait 1" }).ToArray());
+		string screen = Run("level1", axe.Concat(new[] { Slot(3), "click hangingMan", "click hangingMan", "wait 1" }).ToArray());
 		Assert.Equal(3000, Clock.points);
 		Assert.Equal(1, Setting.saved);
 		Player.Run("click carpet");
@@ -69,6 +69,10 @@ public class Level1Tests : Play
 		Assert.True(Find<Transform>("guile").position.y < 0);
 		Assert.Contains("sound: head decap\n", screen);
 		Assert.True(Find<Transform>("head").position.y < -6);
+		foreach (string command in axe.Concat(new[] { Slot(3), "click hangingMan" }))
+			Player.Run(command);
+		Assert.Equal(2500, Clock.points);
+		Assert.Equal(0, Setting.saved);
 	}
 
 	[Theory]
@@ -90,6 +94,7 @@ public class Level1Tests : Play
 			Player.Run("click guile");
 		Player.Run(Slot(2));
 		Assert.Contains("text textTho: I escaped!\n", Player.Run("click door"));
+		Player.Run("click door");
 		DoorOpens(Clock, 2500 + 500 * saved - cost, "Level2Story");
 	}
 

@@ -67,6 +67,7 @@ public class Level2Tests : Play
 		Player.Run(Slot(1));
 		Player.Run(Slot(2));
 		Player.Run("click door");
+		Player.Run("click door");
 		DoorOpens(Find<clockScript>("babySetting"), 2500 + change, "Level3Story");
 	}
 }

@@ -46,7 +46,7 @@ public class Level3Tests : Play
 	public void GoodDoorOpensWithGoldSilverAndBlackOnceBox2AndBarrel1HaveMoved()
 	{
 		Assert.Contains("text textTho: There are 3 colored keyholes here\n", Run("level3", "click goodDoor"));
-		Run("level3", "click goldKey", "click silverKey", "click box1", "click box2", "click barrel1", "wait 3.1", "click blackKey", Slot(0), Slot(1), Slot(2), "click goodDoor");
+		Run("level3", "click goldKey", "click silverKey", "click box1", "click box2", "click barrel1", "wait 3.1", "click blackKey", Slot(0), Slot(1), Slot(2), "click goodDoor", "click goodDoor");
 		DoorOpens(Find<clockScript>("Setting"), 3000, "Escaped!");
 	}
 
@@ -54,7 +54,7 @@ public class Level3Tests : Play
 	public void BadDoorOpensWithGoldRedAndBlackOnceTheManIsKilled()
 	{
 		Assert.Contains("text textTho: There are 3 colored keyholes here\n", Run("level3", "click badDoor"));
-		Run("level3", "click goldKey", "click box1", "click knife", "wait 3.1", "click blackKey", Slot(4), "click chainMan", "wait 0.2", Slot(0), Slot(2), Slot(3), "click badDoor");
+		Run("level3", "click goldKey", "click box1", "click knife", "wait 3.1", "click blackKey", Slot(4), "click chainMan", "wait 0.2", Slot(0), Slot(2), Slot(3), "click badDoor", "click badDoor");
 		DoorOpens(Find<clockScript>("Setting"), 2000, "Escaped!");
 	}
 
