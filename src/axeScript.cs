@@ -20,10 +20,9 @@ public class axeScript : MonoBehaviour {
 	
 	public void Update () {
 		GameObject safeDoor = GameObject.Find ("safeDoor");
-		axeScript aScript = this;
 		// Depends on the sdScript component of safeDoor, so the axe stays unclickable until the
 		// door has been clicked.
-		aScript.canClick = (safeDoor.GetComponent(typeof(sdScript)) as sdScript).BeenClicked && !used;
+		canClick = (safeDoor.GetComponent(typeof(sdScript)) as sdScript).BeenClicked && !used;
 		if (canClick){
 			StartCoroutine( Click() );
 			if (BeenClicked)

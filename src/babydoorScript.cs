@@ -22,7 +22,6 @@ public class babydoorScript : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		bool matches = true;
 
 		GameObject key1 = GameObject.Find ("babykey1");
 		GameObject key2 = GameObject.Find ("babykey2");
@@ -48,7 +47,7 @@ public class babydoorScript : MonoBehaviour {
 				StartCoroutine (Click ());
 				
 				// The door slides only during the three seconds move is true inside Click.
-				if(BeenClicked && move == matches)
+				if(BeenClicked && move)
 					actionOnClick();
 			}
 		}

@@ -24,14 +24,12 @@ public class badDoorScript : MonoBehaviour {
 	
 	
 	public void Update () {
-		bool test = true;
 		GameObject blackKey = GameObject.Find("blackKey");
 		GameObject chainGuy = GameObject.Find ("chainMan");
 		GameObject goldKey = GameObject.Find ("goldKey");
-		badDoorScript bDoor = this;
 		// Recomputed every frame, so the door unlocks as soon as all three pickups report
 		// BeenClicked, and locks again for good once used is set.
-		bDoor.canClick = (blackKey.GetComponent(typeof(blackKeyScript)) as blackKeyScript).BeenClicked && 
+		canClick = (blackKey.GetComponent(typeof(blackKeyScript)) as blackKeyScript).BeenClicked && 
 			(chainGuy.GetComponent(typeof(manScript)) as manScript).BeenClicked &&
 				(goldKey.GetComponent(typeof(goldKeyScript)) as goldKeyScript).BeenClicked && !used;
 		// The hint text runs on any click on the door until it has been used, even while it is
@@ -49,7 +47,7 @@ public class badDoorScript : MonoBehaviour {
 				StartCoroutine( Click() );
 				// BeenClicked and move are both set by the coroutine, so the door slides only
 				// during its three-second move window.
-				if (BeenClicked && move == test)
+				if (BeenClicked && move)
 					actionOnClick( );
 				}
 			}

@@ -25,12 +25,11 @@ public class barrel2Script : MonoBehaviour {
 	
 	
 	public void Update () {
-		bool test = true;
 		// Once used is true this object stops reacting to clicks.
 		canClick = !used;
 		if (canClick){
 			StartCoroutine( Click() );
-			if (BeenClicked && move == test)
+			if (BeenClicked && move)
 				actionOnClick( );
 			}
 		}

@@ -20,10 +20,9 @@ public class blackKeyScript : MonoBehaviour {
 	
 	public void Update () {
 		GameObject box1 = GameObject.Find("box1");
-		blackKeyScript blKey = this;
 		// Depends on box1's BeenClicked, so the key stays unclickable until the box has been
 		// moved.
-		blKey.canClick = (box1.GetComponent(typeof(box1Script)) as box1Script).BeenClicked && !used;
+		canClick = (box1.GetComponent(typeof(box1Script)) as box1Script).BeenClicked && !used;
 		if (canClick){
 			StartCoroutine( Click() );
 			if (BeenClicked)

@@ -23,7 +23,6 @@ public partial class bottleScript : MonoBehaviour {
 	{
 		
 		
-		bool matches = true;
 		
 		// Once used is set the object stops polling for clicks for good.
 		canClick = !used;
@@ -33,7 +32,7 @@ public partial class bottleScript : MonoBehaviour {
 			
 			StartCoroutine (Click ());	
 			
-			if (BeenClicked && move == matches)
+			if (BeenClicked && move)
 				actionOnClick ();
 			
 		}

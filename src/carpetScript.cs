@@ -24,12 +24,11 @@ public class carpetScript : MonoBehaviour {
 	
 	
 	public void Update () {
-		bool test = true;
 		// Once used is true this object stops reacting to clicks.
 		canClick = !used;
 		if (canClick){
 			StartCoroutine( Click() );
-			if (BeenClicked && move == test)
+			if (BeenClicked && move)
 				actionOnClick( );
 			}
 		}

@@ -16,7 +16,6 @@ class doorScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var move=true;
 		var but = GameObject.Find("key");
 		var but1 = GameObject.Find("key1");
 		var but2 = GameObject.Find("key2");
@@ -38,7 +37,7 @@ class doorScript : MonoBehaviour{
 					StartCoroutine(Click());
 				
 				// same action than the regular click 
-				if(BeenClicked && this.move==move)
+				if(BeenClicked && move)
 					actionOnClick();	
 			}
 		

@@ -30,7 +30,6 @@ public class drawerScript : MonoBehaviour {
 	public virtual void Update () 
 	{
 
-		bool matches = true;
 		
 		// After the drawer is used it stops taking clicks, which also lets the inventory bar leave
 		// its disabled state.
@@ -41,7 +40,7 @@ public class drawerScript : MonoBehaviour {
 		{
 			StartCoroutine (Click ());	
 
-			if (BeenClicked && move == matches)
+			if (BeenClicked && move)
 				actionOnClick ();
 			
 		}

@@ -20,7 +20,6 @@ class exitScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var move=true;
 		// The exit needs no item and stays clickable until its three-second move ends.
 		canClick = !used;
 		
@@ -28,7 +27,7 @@ class exitScript : MonoBehaviour{
 			StartCoroutine(Click());
 				
 			// same action than the regular click 
-			if(BeenClicked && this.move==move)
+			if(BeenClicked && move)
 				actionOnClick();	
 		}
 	}

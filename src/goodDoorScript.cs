@@ -24,16 +24,14 @@ public class goodDoorScript : MonoBehaviour {
 	
 	
 	public void Update () {
-		bool test = true;
 		GameObject blackKey = GameObject.Find ("blackKey");
 		GameObject silverKey = GameObject.Find ("silverKey");
 		GameObject goldKey = GameObject.Find ("goldKey");
 		GameObject box2 = GameObject.Find ("box2");
 		GameObject barrel1 = GameObject.Find ("barrel1");
-		goodDoorScript gDoor = this;
 		// Recomputed every frame, so every listed object must report BeenClicked before the door
 		// accepts a click.
-		gDoor.canClick = (blackKey.GetComponent(typeof(blackKeyScript)) as blackKeyScript).BeenClicked && 
+		canClick = (blackKey.GetComponent(typeof(blackKeyScript)) as blackKeyScript).BeenClicked && 
 			(silverKey.GetComponent(typeof(silverKeyScript)) as silverKeyScript).BeenClicked &&
 				(goldKey.GetComponent(typeof(goldKeyScript)) as goldKeyScript).BeenClicked &&
 					(box2.GetComponent(typeof(box2Script)) as box2Script).BeenClicked &&
@@ -52,7 +50,7 @@ public class goodDoorScript : MonoBehaviour {
 				if (canClick){
 				Debug.Log("dtfhjgvhkblkgcfgjhkvl");
 				StartCoroutine( Click() );
-				if (BeenClicked && move == test)
+				if (BeenClicked && move)
 					actionOnClick( );
 				}
 			}

@@ -20,7 +20,6 @@ class hangScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-			var move=true;
 			var but1 = GameObject.Find("axe");
 			// Freeing needs the axe picked up and the victim alive; the axe is inventory index 3.
 			canClick = but1.GetComponent<axeScript>().BeenClicked && !used && !callDead;
@@ -43,7 +42,7 @@ class hangScript : MonoBehaviour{
 						StartCoroutine(Click());
 					
 						// same action than the regular click 
-						if(BeenClicked && this.move==move && !callDead)
+						if(BeenClicked && move && !callDead)
 							actionOnClick();	
 						}
 			

@@ -23,11 +23,9 @@ public partial class manScript : MonoBehaviour {
 	
 	
 	public void Update () {
-		bool test = true;
 		GameObject knife = GameObject.Find ("knife");
-		manScript man = this;
 		// Clickable only after the knife has been picked up, and never again once used is set.
-		man.canClick = (knife.GetComponent(typeof(knifeScript)) as knifeScript).BeenClicked && !used;
+		canClick = (knife.GetComponent(typeof(knifeScript)) as knifeScript).BeenClicked && !used;
 		GameObject setting = GameObject.Find ("Setting");
 		if (requiresItem){
 			// The knife must also be selected in the inventory bar; slot 4 holds 1 while it is
@@ -40,7 +38,7 @@ public partial class manScript : MonoBehaviour {
 				if (canClick){
 				StartCoroutine( Click() );
 				// callDead stops actionOnClick after the coroutine has finished.
-				if (BeenClicked && move == test && !callDead){
+				if (BeenClicked && move && !callDead){
 					actionOnClick( );
 				}
 			}

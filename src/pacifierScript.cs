@@ -24,7 +24,6 @@ public partial class pacifierScript : MonoBehaviour {
 	{
 		
 		
-		bool matches = true;
 		
 		// After used is set the pacifier no longer checks for clicks.
 		canClick = !used;
@@ -34,7 +33,7 @@ public partial class pacifierScript : MonoBehaviour {
 			
 			StartCoroutine (Click ());	
 			
-			if (BeenClicked && move == matches)
+			if (BeenClicked && move)
 				actionOnClick ();
 			
 		}

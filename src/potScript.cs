@@ -20,14 +20,13 @@ class potScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var move=true;
 		canClick = !used;
 		
 		if (canClick){
 			StartCoroutine(Click());
 				
 			// same action than the regular click 
-			if(BeenClicked && this.move==move)
+			if(BeenClicked && move)
 				actionOnClick();	
 		}
 	}

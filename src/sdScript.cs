@@ -16,7 +16,6 @@ class sdScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var move=true;
 		var but1 = GameObject.Find("key");
 		var but2 = GameObject.Find("key1");
 		var but3 = GameObject.Find("key2");
@@ -36,7 +35,7 @@ class sdScript : MonoBehaviour{
 					StartCoroutine(Click());
 					
 					// same action than the regular click 
-					if(BeenClicked && this.move==move)
+					if(BeenClicked && move)
 						actionOnClick();	
 				}
 			
