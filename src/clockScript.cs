@@ -16,8 +16,7 @@ public class clockScript : MonoBehaviour {
 	public float counter;
 	public int points;
 	public clockScript(){
-		float clockTime = 2500;
-		points = (int)clockTime;
+		points = 2500;
 	}
 	
 	public void Awake ()
@@ -65,6 +64,6 @@ public class clockScript : MonoBehaviour {
 	public void showFinal ()
 {
 		pointsRemaining = points - counter * 16.00f;
-		Text.text = "Your Score: " + "" + pointsRemaining;
+		Text.text = "Your Score: " + pointsRemaining;
 }
 }
