@@ -44,13 +44,13 @@ public class rockingscript : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-		GameObject Item1 = GameObject.Find ("diaper2");
-		GameObject Item2 = GameObject.Find ("pacifier");
-		GameObject Item3 = GameObject.Find ("bottle");
+		GameObject diaper = GameObject.Find ("diaper2");
+		GameObject pacifier = GameObject.Find ("pacifier");
+		GameObject bottle = GameObject.Find ("bottle");
 
 		// The crib can take items only after at least one of the diaper, pacifier or bottle has
 		// been picked up.
-		canClick = (((diaperScript)Item1.GetComponent (typeof(diaperScript))).BeenClicked || ((pacifierScript)Item2.GetComponent (typeof(pacifierScript))).BeenClicked || ((bottleScript)Item3.GetComponent (typeof(bottleScript))).BeenClicked) && !used;
+		canClick = (((diaperScript)diaper.GetComponent (typeof(diaperScript))).BeenClicked || ((pacifierScript)pacifier.GetComponent (typeof(pacifierScript))).BeenClicked || ((bottleScript)bottle.GetComponent (typeof(bottleScript))).BeenClicked) && !used;
 
 		// Once calm, the cry sound stays muted every frame, overriding the unmute at the end of
 		// Click.
@@ -81,13 +81,12 @@ public class rockingscript : MonoBehaviour {
 			
 			GameObject setting = GameObject.Find ("babySetting");
 			
-			// These locals hide the item1-3 fields; they mean "selected in the inventory", not
-			// "given to the crib".
-			bool item1 = ((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [3] == 1;
-			bool item2 = ((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [4] == 1;
-			bool item3 = ((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [5] == 1;
+			// Whether the bottle, diaper and pacifier are selected in the inventory.
+			bool itemClick1 = ((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [3] == 1;
+			bool itemClick2 = ((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [4] == 1;
+			bool itemClick3 = ((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [5] == 1;
 
-			                                                                  if ((item1 || item2 || item3))
+			                                                                  if ((itemClick1 || itemClick2 || itemClick3))
 						if (canClick)
 							StartCoroutine (Click ());
 		}
@@ -149,9 +148,9 @@ public class rockingscript : MonoBehaviour {
 				BeenClicked = true;
 				
 				
-				GameObject Item = GameObject.Find ("bottle");
-				GameObject Item1 = GameObject.Find ("diaper2");
-				GameObject Item2 = GameObject.Find ("pacifier");
+				GameObject bottle = GameObject.Find ("bottle");
+				GameObject diaper = GameObject.Find ("diaper2");
+				GameObject pacifier = GameObject.Find ("pacifier");
 
 				GameObject setting = GameObject.Find ("babySetting");
 				bool itemClick1 = ((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [3] == 1;
@@ -166,7 +165,7 @@ public class rockingscript : MonoBehaviour {
 					audio.mute = true;
 					// The cry is muted while the item's own sound plays, then unmuted after half a
 					// second unless noCry keeps it muted.
-					Item.audio.Play ();
+					bottle.audio.Play ();
 					((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventory [3] = 0;
 					((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [3] = 0;
 				} 
@@ -174,7 +173,7 @@ public class rockingscript : MonoBehaviour {
 				if (itemClick2) {
 					item2 = true;
 					audio.mute = true;
-					Item1.audio.Play ();
+					diaper.audio.Play ();
 					objectsRemaining -= 1;
 					((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventory [4] = 0;
 					((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [4] = 0;
@@ -183,7 +182,7 @@ public class rockingscript : MonoBehaviour {
 				if (itemClick3) {
 					item3 = true;
 					audio.mute = true;
-					Item2.audio.Play ();
+					pacifier.audio.Play ();
 					objectsRemaining -= 1;
 					((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventory [5] = 0;
 					((babySettingScript)setting.GetComponent (typeof(babySettingScript))).inventoryClick [5] = 0;
