@@ -78,10 +78,10 @@ public class babydoorScript : MonoBehaviour {
 				move = true;
 
 				GameObject setting = GameObject.Find ("babySetting");
-				GameObject bebe = GameObject.Find ("cradle");
+				GameObject cradle = GameObject.Find ("cradle");
 				// Opening the door while the baby still cries costs 350 points; calming it first
 				// avoids the penalty.
-				if(!((rockingscript)bebe.GetComponent(typeof(rockingscript))).noCry)
+				if(!((rockingscript)cradle.GetComponent(typeof(rockingscript))).noCry)
 					((clockScript)setting.GetComponent (typeof(clockScript))).points -= 350;
 				yield return new WaitForSeconds(3);
 				move = false;

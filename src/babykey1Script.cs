@@ -19,11 +19,11 @@ public class babykey1Script : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		GameObject diaper2 = GameObject.Find ("bottle");
+		GameObject bottle = GameObject.Find ("bottle");
 		
 		
 		// This key is reachable only once the bottle has been clicked.
-		canClick = ((bottleScript)diaper2.GetComponent (typeof(bottleScript))).BeenClicked && !used;
+		canClick = ((bottleScript)bottle.GetComponent (typeof(bottleScript))).BeenClicked && !used;
 
 
 

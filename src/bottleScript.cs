@@ -65,9 +65,9 @@ public partial class bottleScript : MonoBehaviour {
 				
 				used = true;
 				
-				GameObject can = GameObject.Find("bottle");
+				GameObject bottle = GameObject.Find("bottle");
 				// Turning the collider off makes later rays pass through this item.
-				can.collider.enabled = false;
+				bottle.collider.enabled = false;
 				
 				
 			}

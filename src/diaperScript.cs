@@ -65,9 +65,9 @@ public partial class diaperScript : MonoBehaviour {
 				
 				used = true;
 				
-				GameObject can = GameObject.Find("diaper2");
+				GameObject diaper = GameObject.Find("diaper2");
 				// Turning the collider off makes later rays pass through this item.
-				can.collider.enabled = false;
+				diaper.collider.enabled = false;
 				
 				
 			}

@@ -16,12 +16,12 @@ class doorScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var but = GameObject.Find("key");
-		var but1 = GameObject.Find("key1");
-		var but2 = GameObject.Find("key2");
+		var key = GameObject.Find("key");
+		var key1 = GameObject.Find("key1");
+		var key2 = GameObject.Find("key2");
 		// The door opens only once all three keys have been picked up and it has not yet been
 		// used.
-		canClick = but.GetComponent<keyScript>().BeenClicked && but1.GetComponent<key1Script>().BeenClicked && but2.GetComponent<key2Script>().BeenClicked && !used;
+		canClick = key.GetComponent<keyScript>().BeenClicked && key1.GetComponent<key1Script>().BeenClicked && key2.GetComponent<key2Script>().BeenClicked && !used;
 		
 		if (requiresItem){
 				var Setting = GameObject.Find("Setting");
@@ -91,8 +91,8 @@ class doorScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				if (hit.collider != null && hit.collider.tag == "door"){
-					var clock = GameObject.Find("Setting");
-					GUIText thought = clock.GetComponent<settingScript>().textTho;
+					var setting = GameObject.Find("Setting");
+					GUIText thought = setting.GetComponent<settingScript>().textTho;
 					thought.text = "There are 3 keyholes here";
 				}
 			}

@@ -69,9 +69,9 @@ public class drawerScript : MonoBehaviour {
 
 				used = true;
 
-				GameObject can = GameObject.Find("drawer");
+				GameObject drawer = GameObject.Find("drawer");
 				// Disabling the collider stops further raycasts from hitting the drawer.
-				can.collider.enabled = false;
+				drawer.collider.enabled = false;
 				
 				
 			}

@@ -17,10 +17,10 @@ partial class guileScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-			var but1 = GameObject.Find("key1");
+			var key1 = GameObject.Find("key1");
 			// The silver key (key1) must have been picked up, and a victim already dead or freed
 			// cannot be clicked.
-			canClick = but1.GetComponent<key1Script>().BeenClicked && !used && !callDead;
+			canClick = key1.GetComponent<key1Script>().BeenClicked && !used && !callDead;
 			
 			var Setting = GameObject.Find("Setting");
 			float pointsRemaining = Setting.GetComponent<clockScript>().pointsRemaining;
@@ -83,8 +83,8 @@ partial class guileScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				if (hit.collider != null && hit.collider.tag == "guile"){
-					var clock = GameObject.Find("Setting");
-					GUIText thought = clock.GetComponent<settingScript>().textTho;
+					var setting = GameObject.Find("Setting");
+					GUIText thought = setting.GetComponent<settingScript>().textTho;
 					thought.text = "There is a silver keyhole here";
 				}
 			}

@@ -20,9 +20,9 @@ class hangScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-			var but1 = GameObject.Find("axe");
+			var axe = GameObject.Find("axe");
 			// Freeing needs the axe picked up and the victim alive; the axe is inventory index 3.
-			canClick = but1.GetComponent<axeScript>().BeenClicked && !used && !callDead;
+			canClick = axe.GetComponent<axeScript>().BeenClicked && !used && !callDead;
 			
 			var Setting = GameObject.Find("Setting");
 			float pointsRemaining = Setting.GetComponent<clockScript>().pointsRemaining;
@@ -94,8 +94,8 @@ class hangScript : MonoBehaviour{
 				Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				Physics.Raycast(ray, out hit, 100);
 				if (hit.collider != null && hit.collider.tag == "rope"){
-					var clock = GameObject.Find("Setting");
-					GUIText thought = clock.GetComponent<settingScript>().textTho;
+					var setting = GameObject.Find("Setting");
+					GUIText thought = setting.GetComponent<settingScript>().textTho;
 					thought.text = "I need something to chop him down";
 				}
 			}

@@ -21,9 +21,9 @@ class headScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var but1 = GameObject.Find("key");
+		var key = GameObject.Find("key");
 		// canClick is computed but never read here, since this victim has no click handler.
-		canClick = but1.GetComponent<keyScript>().BeenClicked && !used;
+		canClick = key.GetComponent<keyScript>().BeenClicked && !used;
 		
 		var Setting = GameObject.Find("Setting");
 		float pointsRemaining = Setting.GetComponent<clockScript>().pointsRemaining;

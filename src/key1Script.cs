@@ -18,9 +18,9 @@ class key1Script : MonoBehaviour{
 	
 	public virtual void Update () {
 		
-		var but = GameObject.Find("carpet");
+		var carpet = GameObject.Find("carpet");
 		// This key can be taken only after the carpet has been clicked.
-		canClick = but.GetComponent<carpetScript>().BeenClicked && !used;
+		canClick = carpet.GetComponent<carpetScript>().BeenClicked && !used;
 		
 		if (canClick){
 			StartCoroutine(Click());

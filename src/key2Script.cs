@@ -17,9 +17,9 @@ class key2Script : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var but = GameObject.Find("vase");
+		var vase = GameObject.Find("vase");
 		// This key becomes available only after the vase has been clicked.
-		canClick = but.GetComponent<potScript>().BeenClicked && !used;
+		canClick = vase.GetComponent<potScript>().BeenClicked && !used;
 
 		if (canClick){
 			StartCoroutine(Click());

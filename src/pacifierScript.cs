@@ -66,9 +66,9 @@ public partial class pacifierScript : MonoBehaviour {
 				
 				used = true;
 				
-				GameObject can = GameObject.Find("pacifier");
+				GameObject pacifier = GameObject.Find("pacifier");
 				// Disabling the collider stops further raycasts from hitting the pacifier.
-				can.collider.enabled = false;
+				pacifier.collider.enabled = false;
 			}
 		}
 		

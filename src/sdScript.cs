@@ -16,12 +16,10 @@ class sdScript : MonoBehaviour{
 	}
 	
 	public virtual void Update () {
-		var but1 = GameObject.Find("key");
-		var but2 = GameObject.Find("key1");
-		var but3 = GameObject.Find("key2");
+		var key = GameObject.Find("key");
 		
-		// Only the gold key is needed here; but2 and but3 are looked up but never read.
-		canClick = but1.GetComponent<keyScript>().BeenClicked && !used;
+		// Only the gold key is needed here.
+		canClick = key.GetComponent<keyScript>().BeenClicked && !used;
 		if (requiresItem){
 			
 			if(!used) 
@@ -70,8 +68,8 @@ class sdScript : MonoBehaviour{
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			Physics.Raycast(ray, out hit, 100);
 			if (hit.collider != null && hit.collider.tag == "sd"){
-				var clock = GameObject.Find("Setting");
-				GUIText thought = clock.GetComponent<settingScript>().textTho;
+				var setting = GameObject.Find("Setting");
+				GUIText thought = setting.GetComponent<settingScript>().textTho;
 				thought.text = "There is a gold keyhole here";
 			}
 		}

@@ -46,9 +46,9 @@ class settingScript : MonoBehaviour{
 	
 	
 	public virtual void Update () {
-		var but = GameObject.Find("door");
-		var can = but.GetComponent<doorScript>().used; 
-		if(can == true)
+		var door = GameObject.Find("door");
+		var used = door.GetComponent<doorScript>().used; 
+		if(used == true)
 			solved = true;
 			
 		var Setting = GameObject.Find("Setting");
@@ -94,19 +94,19 @@ class settingScript : MonoBehaviour{
 		
 		for (var j = 0; j < 4; j++){
 			
-			string st;
+			string selectionImage;
 			
 			var sd = GameObject.Find("safeDoor");
 			var hang = GameObject.Find("hangingMan");
 			var door = GameObject.Find("door");
 			
-			var s0 = sd.GetComponent<sdScript>().move;
-			var s1 = hang.GetComponent<hangScript>().move;
-			var s2 = door.GetComponent<doorScript>().move;
+			var safeDoorMoving = sd.GetComponent<sdScript>().move;
+			var hangingManMoving = hang.GetComponent<hangScript>().move;
+			var doorMoving = door.GetComponent<doorScript>().move;
 			
 			// All slots are greyed out while the safe door, the rope or the door is moving, so the
 			// selection cannot change mid-animation.
-			if(inventory[j] == 0 || s0 == true || s1 == true || s2 == true)
+			if(inventory[j] == 0 || safeDoorMoving == true || hangingManMoving == true || doorMoving == true)
 				GUI.enabled = false; 
 			else 
 				GUI.enabled = true;
@@ -116,27 +116,27 @@ class settingScript : MonoBehaviour{
 			// or not held at all, which shows "empty".
 			if(inventoryClick[j] == 0 && inventory[j]== 1){
 				if(j < 3 )
-					st = "keyNotSelected";
+					selectionImage = "keyNotSelected";
 				else 
-					st = "axeNotSelected";
+					selectionImage = "axeNotSelected";
 			}
 			else if (inventoryClick[j]== 1 && inventory[j]== 1){
 					if(j == 0)
-						st = "goldKeySelected";
+						selectionImage = "goldKeySelected";
 					else if(j == 2)
-						st = "blackKeySelected";
+						selectionImage = "blackKeySelected";
 					else if(j == 1)
-						st = "silverKeySelected";
+						selectionImage = "silverKeySelected";
 					else 
-						st = "axeSelected";
+						selectionImage = "axeSelected";
 			}
-			else st = "empty";
+			else selectionImage = "empty";
 			
 			
 			
 			// The texture is loaded from Resources by name on every GUI pass, so those asset names
 			// must exist.
-			if(GUILayout.Button((Texture)Resources.Load(st), GUILayout.Width(100)) )
+			if(GUILayout.Button((Texture)Resources.Load(selectionImage), GUILayout.Width(100)) )
 				SelectItem(j);
 		}
 		
