@@ -77,12 +77,11 @@ public class babydoorScript : MonoBehaviour {
 
 				move = true;
 
-				GameObject setting = GameObject.Find ("babySetting");
 				GameObject cradle = GameObject.Find ("cradle");
 				// Opening the door while the baby still cries costs 350 points; calming it first
 				// avoids the penalty.
 				if(!((rockingscript)cradle.GetComponent(typeof(rockingscript))).noCry)
-					((clockScript)setting.GetComponent (typeof(clockScript))).points -= 350;
+					((clockScript)clock.GetComponent (typeof(clockScript))).points -= 350;
 				yield return new WaitForSeconds(3);
 				move = false;
 				// used ends the clickable state, which babySettingScript reads to load the next
